@@ -111,7 +111,7 @@ internal unsafe partial class Module1
     [SecurityCritical]
     internal static unsafe void baw()
     {
-        // This build runs in one domain, the default one, so the last domain's teardown is its.
+        // This build runs only in the default domain, so the last domain to go is the default one.
         UninitializeDefaultDomain(null);
     }
 
