@@ -51,10 +51,12 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool apd(TFlexMacroIDE.MacroManager* p0, Project* p1, ATL.ak* p2, [MarshalAs(UnmanagedType.U1)] bool p3);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "FileWriteStreamWriteInt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void awf(tfio.IWriteStream* p0, int p1);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "FileWriteStreamWriteByte")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void awg(tfio.IWriteStream* p0, byte p1);

@@ -98,19 +98,23 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ByteArray* Construct(ByteArray* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "FileWriteStreamOpen")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool Open(tfio.FileWriteStream* p0, char* p1, tfio.FileStreamProtectedType p2, void* p3);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "FileWriteStreamClose")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void Close(tfio.FileWriteStream* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "FileWriteStreamConstruct")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe tfio.FileWriteStream* Construct(tfio.FileWriteStream* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "FileWriteStreamDestroy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void Destroy(tfio.FileWriteStream* p0);
@@ -181,6 +185,7 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ATL.ak* Concat(ATL.ak* p0, ATL.ak* p1, ATL.ak* p2);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "StringConstruct")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ATL.ak* Construct(ATL.ak* p0, char* p1, int p2);
@@ -209,11 +214,13 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void ReportFailure();
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "TFLog_IsSeverityEnabled")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool TFLog_IsSeverityEnabled(TFLogSeverity p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "TFLog_ForceWriteW")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void TFLog_ForceWriteW(TFLogSeverity p0, char* p1, ulong p2);
@@ -385,14 +392,17 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* GetBuffer(ATL.be* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "StringGetString")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* GetString(ATL.be* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "StringGetLength")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int GetLength(ATL.be* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "StringDestroy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void Destroy(ATL.ak* p0);
@@ -1263,7 +1273,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Nonzero when the window was brought to the foreground. Windows can refuse this request.
     /// </summary>
-    [DllImport("ucrtbase.dll", EntryPoint = "SetForegroundWindow", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("USER32.dll", EntryPoint = "SetForegroundWindow", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int SetForegroundWindow(HWND__* p0);
@@ -1308,6 +1318,7 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* malloc(ulong p0);
 
+    [DllImport("libc", EntryPoint = "free")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void free(void* p0);

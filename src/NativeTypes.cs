@@ -143,6 +143,10 @@ namespace std.filesystem
 
 namespace ATL
 {
+    /// <summary>
+    /// A string: one pointer to its data.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct ak { }
     internal struct be { }
     internal struct CAtlReleaseManagedClassFactories { }
@@ -150,6 +154,10 @@ namespace ATL
 
 namespace tfio
 {
+    /// <summary>
+    /// A file write stream: one pointer to its open file.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct FileWriteStream { }
     internal struct IReadStream { }
     internal struct IWriteStream { }

@@ -1,0 +1,121 @@
+/*
+ * Stand-in for the natives that the module's managed jobs call with the caller's own data, built
+ * as MacroIDE.Native.dll beside the assemblies: the host application's log and its file write
+ * stream, and ATL's string. Overloads of one name get an entry point each.
+ */
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+
+/* Writes count UTF-16 characters to out as UTF-8. */
+static void put_utf8(const uint16_t *chars, size_t count, FILE *out)
+{
+    for (size_t i = 0; i < count; i++) {
+        uint32_t c = chars[i];
+        if (c >= 0xD800 && c < 0xDC00 && i + 1 < count && chars[i + 1] >= 0xDC00 && chars[i + 1] < 0xE000)
+            c = 0x10000 + ((c - 0xD800) << 10) + (chars[++i] - 0xDC00);
+        if (c < 0x80) {
+            fputc(c, out);
+        } else if (c < 0x800) {
+            fputc(0xC0 | c >> 6, out);
+            fputc(0x80 | (c & 0x3F), out);
+        } else if (c < 0x10000) {
+            fputc(0xE0 | c >> 12, out);
+            fputc(0x80 | (c >> 6 & 0x3F), out);
+            fputc(0x80 | (c & 0x3F), out);
+        } else {
+            fputc(0xF0 | c >> 18, out);
+            fputc(0x80 | (c >> 12 & 0x3F), out);
+            fputc(0x80 | (c >> 6 & 0x3F), out);
+            fputc(0x80 | (c & 0x3F), out);
+        }
+    }
+}
+
+/* The host's log: every severity is written, each text on a line of standard error. */
+unsigned char TFLog_IsSeverityEnabled(int severity)
+{
+    return 1;
+}
+
+void TFLog_ForceWriteW(int severity, const uint16_t *text, uint64_t count)
+{
+    put_utf8(text, count, stderr);
+    fputc('\n', stderr);
+}
+
+/* ATL's string: the object is one pointer to a block of the count and the characters. */
+struct string_data {
+    int length;
+    uint16_t chars[];
+};
+
+void *StringConstruct(struct string_data **self, const uint16_t *chars, int length)
+{
+    *self = malloc(sizeof **self + length * sizeof *chars);
+    (*self)->length = length;
+    memcpy((*self)->chars, chars, length * sizeof *chars);
+    return self;
+}
+
+int StringGetLength(struct string_data **self)
+{
+    return (*self)->length;
+}
+
+uint16_t *StringGetString(struct string_data **self)
+{
+    return (*self)->chars;
+}
+
+void StringDestroy(struct string_data **self)
+{
+    free(*self);
+}
+
+/* The host's file write stream: the object is the open file, or null. */
+void *FileWriteStreamConstruct(FILE **self)
+{
+    *self = NULL;
+    return self;
+}
+
+unsigned char FileWriteStreamOpen(FILE **self, const uint16_t *path, int protectedType, void *unused)
+{
+    char *name;
+    size_t size;
+    FILE *buffer = open_memstream(&name, &size);
+    size_t length = 0;
+    while (path[length] != 0)
+        length++;
+    put_utf8(path, length, buffer);
+    fclose(buffer);
+    *self = fopen(name, "wb");
+    free(name);
+    return *self != NULL;
+}
+
+void FileWriteStreamWriteInt(FILE **self, int32_t value)
+{
+    uint32_t bits = (uint32_t)value;
+    unsigned char bytes[4] = { bits, bits >> 8, bits >> 16, bits >> 24 };
+    fwrite(bytes, 1, sizeof bytes, *self);
+}
+
+void FileWriteStreamWriteByte(FILE **self, unsigned char value)
+{
+    fputc(value, *self);
+}
+
+void FileWriteStreamClose(FILE **self)
+{
+    fclose(*self);
+    *self = NULL;
+}
+
+void FileWriteStreamDestroy(FILE **self)
+{
+    if (*self != NULL)
+        FileWriteStreamClose(self);
+}
