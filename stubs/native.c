@@ -33,6 +33,16 @@ static void put_utf8(const uint16_t *chars, size_t count, FILE *out)
     }
 }
 
+/* The UTF-8 form of count UTF-16 characters, NUL-terminated, in a block the caller frees. */
+static char *to_utf8(const uint16_t *chars, size_t count, size_t *size)
+{
+    char *text;
+    FILE *buffer = open_memstream(&text, size);
+    put_utf8(chars, count, buffer);
+    fclose(buffer);
+    return text;
+}
+
 /* The host's log: every severity is written, each text on a line of standard error. */
 unsigned char TFLog_IsSeverityEnabled(int severity)
 {
@@ -41,8 +51,12 @@ unsigned char TFLog_IsSeverityEnabled(int severity)
 
 void TFLog_ForceWriteW(int severity, const uint16_t *text, uint64_t count)
 {
-    put_utf8(text, count, stderr);
+    size_t size;
+    char *line = to_utf8(text, count, &size);
+    /* One write for the text, so that the line is not broken up byte by byte. */
+    fwrite(line, 1, size, stderr);
     fputc('\n', stderr);
+    free(line);
 }
 
 /* ATL's string: the object is one pointer to a block of the count and the characters. */
@@ -83,14 +97,10 @@ void *FileWriteStreamConstruct(FILE **self)
 
 unsigned char FileWriteStreamOpen(FILE **self, const uint16_t *path, int protectedType, void *unused)
 {
-    char *name;
-    size_t size;
-    FILE *buffer = open_memstream(&name, &size);
-    size_t length = 0;
+    size_t length = 0, size;
     while (path[length] != 0)
         length++;
-    put_utf8(path, length, buffer);
-    fclose(buffer);
+    char *name = to_utf8(path, length, &size);
     *self = fopen(name, "wb");
     free(name);
     return *self != NULL;
