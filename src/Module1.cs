@@ -1254,18 +1254,22 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe TFlexMacroIDE.MacroManager* GetMacroManager(Project* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "CWndSetActiveWindow")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe CWnd* SetActiveWindow(CWnd* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "CWndBringWindowToTop")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void BringWindowToTop(CWnd* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "CWndShowWindow")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ShowWindow(CWnd* p0, int p1);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "CWndIsIconic")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int IsIconic(CWnd* p0);
@@ -1278,10 +1282,12 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int SetForegroundWindow(HWND__* p0);
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "AfxGetMainWnd")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe CWnd* AfxGetMainWnd();
 
+    [DllImport("MacroIDE.Native.dll", EntryPoint = "CWndGetSafeHwnd")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe HWND__* GetSafeHwnd(CWnd* p0);

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the natives that the module's managed jobs call with the caller's own data, built
- * as MacroIDE.Native.dll beside the assemblies: the host application's log and its file write
- * stream, and ATL's string. Overloads of one name get an entry point each.
+ * as MacroIDE.Native.dll beside the assemblies: the host application's log, its file write stream
+ * and its main frame, and ATL's string. Overloads of one name, and the main frame's CWnd members,
+ * which share their names with USER32.dll's functions, get an entry point each.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -128,4 +129,61 @@ void FileWriteStreamDestroy(FILE **self)
 {
     if (*self != NULL)
         FileWriteStreamClose(self);
+}
+
+/*
+ * The host's main frame: its window handle and three flags, each pointer-sized, so that a host can
+ * lay one out in its own memory.
+ */
+struct frame {
+    void *window;
+    intptr_t minimized;
+    intptr_t on_top;
+    intptr_t active;
+};
+
+static struct frame *main_frame, *active_frame;
+
+/* The host hands its frame over; null while it has no main window, as during startup and shutdown. */
+void SetMainFrame(struct frame *frame)
+{
+    main_frame = frame;
+}
+
+struct frame *AfxGetMainWnd(void)
+{
+    return main_frame;
+}
+
+void *CWndGetSafeHwnd(struct frame *self)
+{
+    return self == NULL ? NULL : self->window;
+}
+
+int CWndIsIconic(struct frame *self)
+{
+    return self->minimized != 0;
+}
+
+/* Only SW_RESTORE (9) changes the frame; the frame has no hidden state, so it was visible before. */
+int CWndShowWindow(struct frame *self, int command)
+{
+    if (command == 9)
+        self->minimized = 0;
+    return 1;
+}
+
+void CWndBringWindowToTop(struct frame *self)
+{
+    self->on_top = 1;
+}
+
+struct frame *CWndSetActiveWindow(struct frame *self)
+{
+    struct frame *previous = active_frame;
+    if (previous != NULL)
+        previous->active = 0;
+    self->active = 1;
+    active_frame = self;
+    return previous;
 }

@@ -14,6 +14,12 @@ public unsafe class NativeJobTests
     [DllImport("libc")]
     static extern int close(int fd);
 
+    [DllImport("MacroIDE.Native.dll")]
+    static extern void SetMainFrame(nint* frame);
+
+    [DllImport("USER32.dll")]
+    static extern nint GetForegroundWindow();
+
     [Fact]
     public void TFLogWritesTheMessageAndTheExceptionOnOneLine()
     {
@@ -87,5 +93,22 @@ public unsafe class NativeJobTests
         {
             File.Delete(path);
         }
+    }
+
+    [Fact]
+    public void ShowApplicationMainFrameRestoresRaisesAndActivatesTheFrameAndSkipsAMissingOne()
+    {
+        // The host's frame: window handle, minimized, on top, active.
+        nint* frame = stackalloc nint[] { 0x5A5A, 1, 0, 0 };
+        SetMainFrame(frame);
+        Module1.ShowApplicationMainFrame();
+
+        Assert.Equal(new nint[] { 0x5A5A, 0, 1, 1 }, new Span<nint>(frame, 4).ToArray());
+        Assert.Equal(0x5A5A, GetForegroundWindow());
+
+        SetMainFrame(null);
+        Module1.ShowApplicationMainFrame();
+
+        Assert.Equal(0x5A5A, GetForegroundWindow());
     }
 }
