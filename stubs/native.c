@@ -1,8 +1,9 @@
 /*
  * Stand-in for the natives that the module's managed jobs call with the caller's own data or the
  * host's state, built as MacroIDE.Native.dll beside the assemblies: the host application's log, its
- * file write stream and its main frame, and ATL's string. Overloads of one name, and the main frame's CWnd members,
- * which share their names with USER32.dll's functions, get an entry point each.
+ * file write stream and its main frame, and ATL's string. Overloads of one name, and the main
+ * frame's CWnd members, which share their names with USER32.dll's functions, get an entry point
+ * each.
  */
 #include <stdint.h>
 #include <stdio.h>
