@@ -145,7 +145,7 @@ struct frame {
 
 static struct frame *main_frame, *active_frame;
 
-/* The host hands its frame over; null while it has no main window, as during startup and shutdown. */
+/* The host hands its frame over; null when it has no main window, as in startup and shutdown. */
 void SetMainFrame(struct frame *frame)
 {
     main_frame = frame;
@@ -166,7 +166,7 @@ int CWndIsIconic(struct frame *self)
     return self->minimized != 0;
 }
 
-/* Only SW_RESTORE (9) changes the frame; the frame has no hidden state, so it was visible before. */
+/* Only SW_RESTORE (9) changes the frame; it has no hidden state, so it was visible before. */
 int CWndShowWindow(struct frame *self, int command)
 {
     if (command == 9)
