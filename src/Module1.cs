@@ -984,7 +984,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns a pointer into the same buffer at the start of the file name, not a copy.
     /// </summary>
-    [DllImport("RemoterLib.dll", EntryPoint = "PathFindFileNameW", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("SHLWAPI.dll", EntryPoint = "PathFindFileNameW", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* PathFindFileNameW(char* p0);
@@ -1661,8 +1661,8 @@ internal unsafe partial class Module1
         // A zero pointer means nothing is owned, so neither Release nor Delete runs.
         if (*(long*)self != 0L)
         {
-            Release((std.ed*)self);
             DefaultProject* project = (DefaultProject*)*(long*)self;
+            Release((std.ed*)self);
             if (project != null)
             {
                 // The 1 asks Delete to free the memory as well as destroy the project.
